@@ -88,7 +88,7 @@ namespace RalreMex.Forms.Definitions
                 gAZTYPEBindingSource.DataSource = gazlar;
                 // The detail grid is fed by flattening every recipe's ingredient lines, so it is
                 // rebuilt from the same load as the header grid and the two tabs stay in step.
-                gAZMAINSTOCKBindingSource.DataSource = gazlar?.SelectMany(y => y.GAZMAINSTOCK);
+                gAZMAINSTOCKBindingSource.DataSource = gazlar?.SelectMany(y => y.GAZMAINSTOCK).ToList();
                 gridControlHeader.RefreshDataSource();
                 // The handle is only set by the button handlers; on the first load from Load it is
                 // still null and CloseProgressPanel skips it, while the designer panel is hidden
@@ -120,9 +120,9 @@ namespace RalreMex.Forms.Definitions
                 if (SingleSharedComplex.config.PROGRAMTYPE == 1)
                 {
                     form.mAINSTOCKBindingSource.DataSource =
-                        mainstok.Where(x => x.KIND == KiviProfileManager.SelectedProfileConfig.ikincilStokID);
+                        mainstok.Where(x => x.KIND == KiviProfileManager.SelectedProfileConfig.ikincilStokID).ToList();
                     form.pRICEPRODUCTSBindingSource.DataSource =
-                        pModel.Where(x => x.KIND == KiviProfileManager.SelectedProfileConfig.ikincilStokID);
+                        pModel.Where(x => x.KIND == KiviProfileManager.SelectedProfileConfig.ikincilStokID).ToList();
                 }
                 else
                 {
@@ -246,9 +246,9 @@ namespace RalreMex.Forms.Definitions
                 if (SingleSharedComplex.config.PROGRAMTYPE == 1)
                 {
                     form.mAINSTOCKBindingSource.DataSource =
-                        mainstok.Where(x => x.KIND == KiviProfileManager.SelectedProfileConfig.ikincilStokID);
+                        mainstok.Where(x => x.KIND == KiviProfileManager.SelectedProfileConfig.ikincilStokID).ToList();
                     form.pRICEPRODUCTSBindingSource.DataSource =
-                        pModel.Where(x => x.KIND == KiviProfileManager.SelectedProfileConfig.ikincilStokID);
+                        pModel.Where(x => x.KIND == KiviProfileManager.SelectedProfileConfig.ikincilStokID).ToList();
                 }
                 else
                 {
@@ -434,9 +434,9 @@ namespace RalreMex.Forms.Definitions
                 if (SingleSharedComplex.config.PROGRAMTYPE == 1)
                 {
                     form.mAINSTOCKBindingSource.DataSource =
-                        mainstok.Where(x => x.KIND == KiviProfileManager.SelectedProfileConfig.ikincilStokID);
+                        mainstok.Where(x => x.KIND == KiviProfileManager.SelectedProfileConfig.ikincilStokID).ToList();
                     form.pRICEPRODUCTSBindingSource.DataSource =
-                        pModel.Where(x => x.KIND == KiviProfileManager.SelectedProfileConfig.ikincilStokID);
+                        pModel.Where(x => x.KIND == KiviProfileManager.SelectedProfileConfig.ikincilStokID).ToList();
                 }
                 else
                 {
@@ -483,9 +483,9 @@ namespace RalreMex.Forms.Definitions
                 if (SingleSharedComplex.config.PROGRAMTYPE == 1)
                 {
                     form.mAINSTOCKBindingSource.DataSource =
-                        mainstok.Where(x => x.KIND == KiviProfileManager.SelectedProfileConfig.ikincilStokID);
+                        mainstok.Where(x => x.KIND == KiviProfileManager.SelectedProfileConfig.ikincilStokID).ToList();
                     form.pRICEPRODUCTSBindingSource.DataSource =
-                        pModel.Where(x => x.KIND == KiviProfileManager.SelectedProfileConfig.ikincilStokID);
+                        pModel.Where(x => x.KIND == KiviProfileManager.SelectedProfileConfig.ikincilStokID).ToList();
                 }
                 else
                 {
