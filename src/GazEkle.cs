@@ -28,6 +28,8 @@ namespace RalreMex.Forms.Definitions
         private TextEdit txtNAME;
         private TextEdit txtFNC;
         private LookUpEdit lookDANGERCODES;
+        private SimpleButton btnDangerAdd;
+        private SimpleButton btnDangerShow;
         private CheckEdit chkACTIVE;
         private TextEdit txtTTSGUID;
         private GroupControl groupControl2;
@@ -102,6 +104,7 @@ namespace RalreMex.Forms.Definitions
                 if (look)
                 {
                     btnKaydet.Visible = false;
+                    btnDangerAdd.Visible = false;
                     groupControl1.Enabled = false;
                     groupControl2.Enabled = false;
                 }
@@ -130,6 +133,27 @@ namespace RalreMex.Forms.Definitions
                 this.Close();
             else if (e.KeyCode == Keys.F2 && btnKaydet.Visible)
                 btnKaydet_Click(null, null);
+        }
+
+        private void btnDangerAdd_Click(object sender, EventArgs e)
+        {
+            // TehlikeliEkle hands the saved code back in main.
+            var form = new TehlikeliEkle();
+            if (form.ShowDialog() == DialogResult.OK)
+            {
+                dANGERCODESBindingSource.Add(form.main);
+                lookDANGERCODES.EditValue = form.main.ID;
+            }
+        }
+
+        private void btnDangerShow_Click(object sender, EventArgs e)
+        {
+            if (!(lookDANGERCODES.GetSelectedDataRow() is DANGERCODES danger))
+                return;
+            // The code is changed in place, so the lookup only has to show it again.
+            var form = new TehlikeliEkle { main = danger, look = look };
+            if (form.ShowDialog() == DialogResult.OK)
+                dANGERCODESBindingSource.ResetBindings(false);
         }
 
         private void btnLineAdd_Click(object sender, EventArgs e)
@@ -260,7 +284,11 @@ namespace RalreMex.Forms.Definitions
             this.lookPRODUCTION_AREA = LookUp(this.pRODUCTION_AREABindingSource, "AREANAME", 130, 58, 450);
             this.txtNAME = new TextEdit { Location = new Point(130, 86), Width = 450 };
             this.txtFNC = new TextEdit { Location = new Point(130, 114), Width = 450 };
-            this.lookDANGERCODES = LookUp(this.dANGERCODESBindingSource, "DANGERCODE", 130, 142, 450);
+            this.lookDANGERCODES = LookUp(this.dANGERCODESBindingSource, "DANGERCODE", 130, 142, 380);
+            this.btnDangerAdd = new SimpleButton { Location = new Point(522, 149), Size = new Size(40, 24), Text = "+" };
+            this.btnDangerAdd.Click += new EventHandler(this.btnDangerAdd_Click);
+            this.btnDangerShow = new SimpleButton { Location = new Point(566, 149), Size = new Size(40, 24), Text = "..." };
+            this.btnDangerShow.Click += new EventHandler(this.btnDangerShow_Click);
             this.chkACTIVE = new CheckEdit { Location = new Point(130, 170), Text = "Aktif", Checked = true };
             this.txtTTSGUID = new TextEdit { Location = new Point(130, 198), Width = 450 };
             this.txtTTSGUID.Properties.ReadOnly = true;
@@ -301,6 +329,8 @@ namespace RalreMex.Forms.Definitions
             this.ClientSize = new Size(616, 558);
             this.Controls.Add(this.btnKaydet);
             this.Controls.Add(this.groupControl2);
+            this.Controls.Add(this.btnDangerAdd);
+            this.Controls.Add(this.btnDangerShow);
             this.Controls.Add(this.groupControl1);
             this.KeyPreview = true;
             this.Name = "GazEkle";

@@ -521,11 +521,10 @@ namespace RalreMex.Forms.Definitions
             {
                 try
                 {
-                    // The file name contains the short date and the form text, so with the default
-                    // culture's separators the date may add path characters; a second export on
-                    // the same day overwrites the first file.
+                    // The file name contains the date, in a form without path characters, and the
+                    // form text; a second export on the same day overwrites the first file.
                     string desktopFolder = Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + "/Receteler_" +
-                                           DateTime.Now.ToShortDateString() + "_" + Text + ".xlsx";
+                                           DateTime.Now.ToString("yyyy-MM-dd") + "_" + Text + ".xlsx";
                     gridViewHeader.ExportToXlsx(desktopFolder, new DevExpress.XtraPrinting.XlsxExportOptions()
                     {
                         TextExportMode = DevExpress.XtraPrinting.TextExportMode.Text
@@ -545,7 +544,7 @@ namespace RalreMex.Forms.Definitions
                 try
                 {
                     string desktopFolder = Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + "/ReceteDetay_" +
-                                           DateTime.Now.ToShortDateString() + "_" + Text + ".xlsx";
+                                           DateTime.Now.ToString("yyyy-MM-dd") + "_" + Text + ".xlsx";
                     gridViewLines.ExportToXlsx(desktopFolder, new DevExpress.XtraPrinting.XlsxExportOptions()
                     {
                         TextExportMode = DevExpress.XtraPrinting.TextExportMode.Text
