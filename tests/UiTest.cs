@@ -22,6 +22,7 @@ public abstract class UiTest : IDisposable
 {
     protected readonly GazTanimlari List;
     static Exception failure;
+    readonly Timer watchdog = new Timer { Interval = 15000 };
 
     protected UiTest()
     {
@@ -36,12 +37,21 @@ public abstract class UiTest : IDisposable
             INSERT INTO GAZMAINSTOCK (GAZTYPE, MAINSTOCK, PERCENTAGE) VALUES (1, 1, 82), (1, 2, 18), (2, 1, 100);");
         Program.LoadSettings();
         List = new GazTanimlari();
+        // A dialog that no callback answers would block the test for ever: close it and fail.
+        watchdog.Tick += (s, e) =>
+        {
+            failure = failure ?? new TimeoutException("a dialog stayed open");
+            foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f != List).ToList())
+                form.Close();
+        };
+        watchdog.Start();
         List.Show();
         WaitIdle();
     }
 
     public void Dispose()
     {
+        watchdog.Dispose();
         foreach (var form in Application.OpenForms.Cast<Form>().ToList())
             form.Dispose();
         var error = failure;
