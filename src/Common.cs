@@ -1,3 +1,5 @@
+// The program's log, shared settings and signed-in user. SignedInUser is a stand-in: there is no
+// sign-in here, and the branch comes from the settings (App.config).
 using System;
 using System.IO;
 
