@@ -279,11 +279,13 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             var page = Page();
             var sheet = new Panel { Dock = DockStyle.Fill, BackColor = Color.White };
+            var captionFont = new Font(sheet.Font, FontStyle.Bold);
+            sheet.Disposed += (s, e) => captionFont.Dispose();
             sheet.Paint += (s, e) =>
             {
                 for (int i = 0; i < page.Count; i++)
                     for (int j = 0; j < page[i].Length; j++)
-                        e.Graphics.DrawString(page[i][j], i == 0 ? new Font(sheet.Font, FontStyle.Bold) : sheet.Font,
+                        e.Graphics.DrawString(page[i][j], i == 0 ? captionFont : sheet.Font,
                             Brushes.Black, 20 + j * 160, 20 + i * 20);
             };
             var preview = new Form { Text = "Baskı Önizleme", Size = new Size(1000, 700) };
