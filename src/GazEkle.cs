@@ -178,7 +178,8 @@ namespace RalreMex.Forms.Definitions
             dxErrorProvider1.ClearErrors();
             try
             {
-                if (control())
+                // A second F2 while a save is still running starts nothing.
+                if (!backgroundWorkerSave.IsBusy && control())
                 {
                     handle = ShowProgressPanel();
                     backgroundWorkerSave.RunWorkerAsync();
@@ -208,16 +209,17 @@ namespace RalreMex.Forms.Definitions
             {
                 garleniaRepository lis = new garleniaRepository();
                 // Updates only a recipe passed in as main with a nonzero ID, keeping its GUID;
-                // anything else, a derived recipe included, is inserted as a new one.
+                // anything else, a derived recipe included, is inserted as a new one. Fill reads
+                // the editors, so it runs on the UI thread that owns them.
                 if (this.main != null && this.main.ID != 0)
                 {
-                    Fill(main);
+                    Invoke((MethodInvoker)(() => Fill(main)));
                     main = lis.updateGAZTYPE(main);
                 }
                 else
                 {
                     main = new GAZTYPE();
-                    Fill(main);
+                    Invoke((MethodInvoker)(() => Fill(main)));
                     main = lis.InsertGAZTYPE(main);
                 }
                 e.Result = "ok";

@@ -65,7 +65,8 @@ namespace RalreMex.Forms.Definitions
                 var repo = new garleniaRepository();
                 // These lists are assigned on the worker thread and read on the UI thread only
                 // after completion; if one call throws, the later ones are skipped and keep their
-                // previous values, so the grids may show data from an earlier load.
+                // previous values, so the grids may show data from an earlier load, and the
+                // completion tells the user that the load failed.
                 gazlar = repo.GetGazTypes();
                
                 dangers = repo.GetDANGERCODES();
@@ -78,6 +79,7 @@ namespace RalreMex.Forms.Definitions
             {
                 Logger.AddLog(ex);
                 logop.DataErors(ex.Message + "\n" + ex.StackTrace, "backgroundWorkerLoad_DoWork", "object", Name);
+                e.Result = ex;
             }
         }
 
@@ -94,6 +96,8 @@ namespace RalreMex.Forms.Definitions
                 // still null and CloseProgressPanel skips it, while the designer panel is hidden
                 // below instead.
                 CloseProgressPanel(handle);
+                if (e.Result is Exception)
+                    XtraMessageBox.Show("Hata");
 
             }
             catch (Exception ex)

@@ -116,7 +116,8 @@ namespace RalreMex.Forms.Definitions
             dxErrorProvider1.ClearErrors();
             try
             {
-                if (control())
+                // A second F2 while a save is still running starts nothing.
+                if (!backgroundWorkerSave.IsBusy && control())
                 {
                     handle = ShowProgressPanel();
                     backgroundWorkerSave.RunWorkerAsync();
@@ -140,23 +141,31 @@ namespace RalreMex.Forms.Definitions
                 // record with ID 0 falls through and a new row is inserted instead.
                 if (this.main != null && this.main.ID != 0)
                 {
-                    // Blank or null editor values become "", so DANGERCODE and EXPLAIN are never
-                    // stored as null.
-                    main.DANGERCODE = txtDANGERKODE.EditValue?.ToString() + string.Empty;
-                    main.EXPLAIN = txtExplanation.EditValue?.ToString() + string.Empty;
-                    txtTTSGUID.EditValue = this.main.GUID;
-                    // The GUID editor is first overwritten with the record's own GUID, so any text
-                    // typed into that box is never saved; the stored GUID stays as loaded.
-                    main.GUID = (Guid?)txtTTSGUID.EditValue;
+                    // The editors are read and written on the UI thread that owns them; only the
+                    // repository call runs on this worker thread.
+                    Invoke((MethodInvoker)delegate
+                    {
+                        // Blank or null editor values become "", so DANGERCODE and EXPLAIN are never
+                        // stored as null.
+                        main.DANGERCODE = txtDANGERKODE.EditValue?.ToString() + string.Empty;
+                        main.EXPLAIN = txtExplanation.EditValue?.ToString() + string.Empty;
+                        txtTTSGUID.EditValue = this.main.GUID;
+                        // The GUID editor is first overwritten with the record's own GUID, so any text
+                        // typed into that box is never saved; the stored GUID stays as loaded.
+                        main.GUID = (Guid?)txtTTSGUID.EditValue;
+                    });
                     main = lis.updateDANGERCODES(main);
                 }
                 else
                 {
                     main = new DANGERCODES();
-                    main.DANGERCODE = txtDANGERKODE.EditValue?.ToString() + string.Empty;
-                    main.EXPLAIN = txtExplanation.EditValue?.ToString() + string.Empty;
-                    txtTTSGUID.EditValue = this.main.GUID;
-                    main.GUID = (Guid?)txtTTSGUID.EditValue;
+                    Invoke((MethodInvoker)delegate
+                    {
+                        main.DANGERCODE = txtDANGERKODE.EditValue?.ToString() + string.Empty;
+                        main.EXPLAIN = txtExplanation.EditValue?.ToString() + string.Empty;
+                        txtTTSGUID.EditValue = this.main.GUID;
+                        main.GUID = (Guid?)txtTTSGUID.EditValue;
+                    });
                     // A new record takes the branch of the logged-in user; updates leave BRANCHID
                     // as loaded.
                     main.BRANCHID = SingleSharedComplex.usrr.BRANCHID;

@@ -1,6 +1,6 @@
 // Stand-in for DevExpress (not served by any registry here): the editors, message box, error
 // provider, progress panel and overlay, built on plain Windows Forms controls. Editors keep the
-// very object set in EditValue and may be read and set from a worker thread.
+// very object set in EditValue and, like any control, may be used only on their own thread.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -68,25 +68,21 @@ namespace DevExpress.XtraEditors
 
         public object EditValue
         {
-            get => editValue;
+            get => OwnThread(this, editValue);
             set
             {
-                editValue = value;
-                OnUiThread(this, () =>
-                {
-                    setting = true;
-                    Text = value?.ToString();
-                    setting = false;
-                });
+                editValue = OwnThread(this, value);
+                setting = true;
+                Text = value?.ToString();
+                setting = false;
             }
         }
 
-        internal static void OnUiThread(Control control, Action action)
+        internal static object OwnThread(Control control, object value)
         {
             if (control.InvokeRequired)
-                control.BeginInvoke(action);
-            else
-                action();
+                throw new InvalidOperationException("Cross-thread operation on " + control.Name);
+            return value;
         }
 
         protected override void OnCreateControl()
@@ -127,11 +123,11 @@ namespace DevExpress.XtraEditors
 
         public object EditValue
         {
-            get => editValue;
+            get => TextEdit.OwnThread(this, editValue);
             set
             {
-                editValue = value;
-                TextEdit.OnUiThread(this, () => SelectValue(value));
+                editValue = TextEdit.OwnThread(this, value);
+                SelectValue(value);
             }
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -230,6 +231,7 @@ public class RecipeListTests : UiTest
     [Fact]
     public void Excel_export_writes_the_open_tabs_grid_to_the_desktop()
     {
+        CultureInfo.CurrentCulture = new CultureInfo("en-US");
         var file = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Desktop),
             "Receteler_" + DateTime.Now.ToString("yyyy-MM-dd") + "_Reçeteler.xlsx");
         File.Delete(file);
