@@ -46,7 +46,7 @@ namespace RalreMex.Forms.Definitions
                 DevExpress.XtraSplashScreen.SplashScreenManager.CloseOverlayForm(handle);
         }
 
-        private void GazEkle_Load(object sender, EventArgs e)
+        private void TehlikeliEkle_Load(object sender, EventArgs e)
         {
             logop = new logOperator();
 
@@ -101,7 +101,7 @@ namespace RalreMex.Forms.Definitions
             return true;
         }
 
-        private void GazEkle_KeyDown(object sender, KeyEventArgs e)
+        private void TehlikeliEkle_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Escape)
                 this.Close();
@@ -378,8 +378,8 @@ namespace RalreMex.Forms.Definitions
             this.ShowIcon = false;
             this.StartPosition = FormStartPosition.CenterParent;
             this.Text = "Tehlikeli Madde Ekle";
-            this.Load += new EventHandler(this.GazEkle_Load);
-            this.KeyDown += new KeyEventHandler(this.GazEkle_KeyDown);
+            this.Load += new EventHandler(this.TehlikeliEkle_Load);
+            this.KeyDown += new KeyEventHandler(this.TehlikeliEkle_KeyDown);
             ((ISupportInitialize)(this.groupControl1)).EndInit();
             this.groupControl1.ResumeLayout(false);
             this.groupControl1.PerformLayout();

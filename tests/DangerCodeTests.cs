@@ -32,7 +32,7 @@ public class DangerCodeTests : UiTest
             OnForm<TehlikeliEkle>(t =>
             {
                 Fill(t, "H220", "Alev alan gaz");
-                Key(t, "GazEkle_KeyDown", Keys.F2);
+                Key(t, "TehlikeliEkle_KeyDown", Keys.F2);
             });
             Field<SimpleButton>(g, "btnDangerAdd").PerformClick();
             selected = Field<LookUpEdit>(g, "lookDANGERCODES").Text;
@@ -125,7 +125,7 @@ public class DangerCodeTests : UiTest
                     OnForm<TehlikeliEkle>(still =>
                     {
                         openAfterError = true;
-                        Key(still, "GazEkle_KeyDown", Keys.Escape);
+                        Key(still, "TehlikeliEkle_KeyDown", Keys.Escape);
                     });
                 });
                 Field<SimpleButton>(t, "btnKaydet").PerformClick();
