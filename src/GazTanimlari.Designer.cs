@@ -311,8 +311,8 @@ namespace RalreMex.Forms.Definitions
             this.gridViewHeader.OptionsView.ShowFilterPanelMode = DevExpress.XtraGrid.Views.Base.ShowFilterPanelMode.ShowAlways;
             this.gridViewHeader.OptionsView.ShowFooter = true;
             this.gridViewHeader.OptionsView.ShowGroupedColumns = true;
-            this.gridViewHeader.ShownEditor += new System.EventHandler(this.gridView1_ShownEditor);
-            this.gridViewHeader.CustomColumnDisplayText += new DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventHandler(this.gridView1_CustomColumnDisplayText);
+            this.gridViewHeader.ShownEditor += new System.EventHandler(this.gridViewHeader_ShownEditor);
+            this.gridViewHeader.CustomColumnDisplayText += new DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventHandler(this.gridViewHeader_CustomColumnDisplayText);
             // 
             // colNAME
             // 
@@ -617,8 +617,8 @@ namespace RalreMex.Forms.Definitions
             this.Ribbon = this.ribbon;
             this.StatusBar = this.ribbonStatusBar;
             this.Text = "Reçeteler";
-            this.Load += new System.EventHandler(this.StokKartları_Load);
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.StokKartları_KeyDown);
+            this.Load += new System.EventHandler(this.GazTanimlari_Load);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.GazTanimlari_KeyDown);
             ((System.ComponentModel.ISupportInitialize)(this.ribbon)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.repositoryItemRadioGroup1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridControlHeader)).EndInit();

@@ -38,7 +38,7 @@ namespace RalreMex.Forms.Definitions
             if (handle != null)
                 SplashScreenManager.CloseOverlayForm(handle);
         }
-        private void StokKartları_Load(object sender, EventArgs e)
+        private void GazTanimlari_Load(object sender, EventArgs e)
         {
             // logop must exist before any handler's catch block runs, since every catch writes
             // through it.
@@ -54,7 +54,7 @@ namespace RalreMex.Forms.Definitions
             catch (Exception ex)
             {
                 Logger.AddLog(ex);
-                logop.DataErors(ex.Message + "\n" + ex.StackTrace, "StokKartları_Load", "object",Name);
+                logop.DataErors(ex.Message + "\n" + ex.StackTrace, "GazTanimlari_Load", "object",Name);
             }
         }
 
@@ -203,7 +203,7 @@ namespace RalreMex.Forms.Definitions
             }
         }
 
-        private void gridView1_ShownEditor(object sender, EventArgs e)
+        private void gridViewHeader_ShownEditor(object sender, EventArgs e)
         {
             try
             {
@@ -212,7 +212,7 @@ namespace RalreMex.Forms.Definitions
             catch (Exception ex)
             {
                 Logger.AddLog(ex);
-                logop.DataErors(ex.Message + "\n" + ex.StackTrace, "gridView1_ShownEditor", "object", Name);
+                logop.DataErors(ex.Message + "\n" + ex.StackTrace, "gridViewHeader_ShownEditor", "object", Name);
             }
         }
 
@@ -397,7 +397,7 @@ namespace RalreMex.Forms.Definitions
             }
         }
 
-        private void gridView1_CustomColumnDisplayText(object sender, DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventArgs e)
+        private void gridViewHeader_CustomColumnDisplayText(object sender, DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventArgs e)
         {
             // Cells that already render empty, such as the auto-filter row or a null value, keep
             // their empty text instead of being labelled Aktif.
@@ -460,7 +460,7 @@ namespace RalreMex.Forms.Definitions
             }
         }
 
-        private void StokKartları_KeyDown(object sender, KeyEventArgs e)
+        private void GazTanimlari_KeyDown(object sender, KeyEventArgs e)
         {
             // KeyPreview is on, so Escape closes the form even when a grid has focus.
             if (e.KeyCode == Keys.Escape)

@@ -124,7 +124,7 @@ public class RecipeListTests : UiTest
     [Fact]
     public void Escape_closes_the_window()
     {
-        Key(List, "StokKartları_KeyDown", Keys.Escape);
+        Key(List, "GazTanimlari_KeyDown", Keys.Escape);
         Assert.False(List.Visible);
     }
 
@@ -160,7 +160,7 @@ public class RecipeListTests : UiTest
         string Shown(string field, object value, string text)
         {
             var e = new CustomColumnDisplayTextEventArgs(new GridColumn { FieldName = field }, value, text);
-            Call(List, "gridView1_CustomColumnDisplayText", null, e);
+            Call(List, "gridViewHeader_CustomColumnDisplayText", null, e);
             return e.DisplayText;
         }
         Assert.Equal("Pasif", Shown("ACTIVE", 0, "0"));
