@@ -207,20 +207,20 @@ namespace RalreMex.Forms.Definitions
         {
             try
             {
-                garleniaRepository lis = new garleniaRepository();
+                garleniaRepository repo = new garleniaRepository();
                 // Updates only a recipe passed in as main with a nonzero ID, keeping its GUID;
                 // anything else, a derived recipe included, is inserted as a new one. Fill reads
                 // the editors, so it runs on the UI thread that owns them.
                 if (this.main != null && this.main.ID != 0)
                 {
                     Invoke((MethodInvoker)(() => Fill(main)));
-                    main = lis.updateGAZTYPE(main);
+                    main = repo.updateGAZTYPE(main);
                 }
                 else
                 {
                     main = new GAZTYPE();
                     Invoke((MethodInvoker)(() => Fill(main)));
-                    main = lis.InsertGAZTYPE(main);
+                    main = repo.InsertGAZTYPE(main);
                 }
                 e.Result = "ok";
             }

@@ -136,7 +136,7 @@ namespace RalreMex.Forms.Definitions
         {
             try
             {
-                garleniaRepository lis = new garleniaRepository();
+                garleniaRepository repo = new garleniaRepository();
                 // Updates only when a record was passed in and it has a nonzero ID; a passed
                 // record with ID 0 falls through and a new row is inserted instead.
                 if (this.main != null && this.main.ID != 0)
@@ -154,7 +154,7 @@ namespace RalreMex.Forms.Definitions
                         // typed into that box is never saved; the stored GUID stays as loaded.
                         main.GUID = (Guid?)txtTTSGUID.EditValue;
                     });
-                    main = lis.updateDANGERCODES(main);
+                    main = repo.updateDANGERCODES(main);
                 }
                 else
                 {
@@ -169,7 +169,7 @@ namespace RalreMex.Forms.Definitions
                     // A new record takes the branch of the logged-in user; updates leave BRANCHID
                     // as loaded.
                     main.BRANCHID = SingleSharedComplex.usrr.BRANCHID;
-                    main = lis.InsertDANGERCODES(main);
+                    main = repo.InsertDANGERCODES(main);
                 }
                 // The completed handler treats only this exact "ok" result as success; any
                 // exception caught below leaves Result null and shows the error box.
