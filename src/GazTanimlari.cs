@@ -527,14 +527,14 @@ namespace RalreMex.Forms.Definitions
                 {
                     // The file name contains the date, in a form without path characters, and the
                     // form text; a second export on the same day overwrites the first file.
-                    string desktopFolder = Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + "/Receteler_" +
+                    string filePath = Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + "/Receteler_" +
                                            DateTime.Now.ToString("yyyy-MM-dd") + "_" + Text + ".xlsx";
-                    gridViewHeader.ExportToXlsx(desktopFolder, new DevExpress.XtraPrinting.XlsxExportOptions()
+                    gridViewHeader.ExportToXlsx(filePath, new DevExpress.XtraPrinting.XlsxExportOptions()
                     {
                         TextExportMode = DevExpress.XtraPrinting.TextExportMode.Text
                     });
                     // The finished file is opened with the program Windows associates with .xlsx.
-                    System.Diagnostics.Process.Start(desktopFolder);
+                    System.Diagnostics.Process.Start(filePath);
                 }
                 catch (Exception ex)
                 {
@@ -547,13 +547,13 @@ namespace RalreMex.Forms.Definitions
             {
                 try
                 {
-                    string desktopFolder = Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + "/ReceteDetay_" +
+                    string filePath = Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + "/ReceteDetay_" +
                                            DateTime.Now.ToString("yyyy-MM-dd") + "_" + Text + ".xlsx";
-                    gridViewLines.ExportToXlsx(desktopFolder, new DevExpress.XtraPrinting.XlsxExportOptions()
+                    gridViewLines.ExportToXlsx(filePath, new DevExpress.XtraPrinting.XlsxExportOptions()
                     {
                         TextExportMode = DevExpress.XtraPrinting.TextExportMode.Text
                     });
-                    System.Diagnostics.Process.Start(desktopFolder);
+                    System.Diagnostics.Process.Start(filePath);
                 }
                 catch (Exception ex)
                 {
