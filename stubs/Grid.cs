@@ -225,7 +225,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             foreach (var column in columns)
                 table.Columns[table.Columns.Add(column.Name, column.Caption)].FillWeight = column.Width;
             foreach (var row in rows)
-                table.Rows.Add(columns.Select(c => (object)GetDisplayText(row, c)).ToArray());
+                table.Rows.Add(columns.Select(c => GetDisplayText(row, c)).ToArray());
             focusedRowHandle = rows.Count > 0 ? 0 : -1;
             filling = false;
         }
