@@ -11,9 +11,15 @@ if [ -n "$missing" ]; then
     apt-get update -qq
     DEBIAN_FRONTEND=noninteractive apt-get install -y -qq $missing
 fi
-pg_ctlcluster "$(ls /etc/postgresql | head -1)" main start 2>/dev/null || true
+cluster="$(ls /etc/postgresql | head -1) main"
+if ! pg_ctlcluster $cluster status >/dev/null 2>&1; then
+    # a server that no longer runs may have left its socket lock; its PID may now be another process's
+    rm -f /var/run/postgresql/.s.PGSQL.*
+    pg_ctlcluster $cluster start
+fi
 sql() { runuser -u postgres -- psql -v ON_ERROR_STOP=1 -qtA "$@"; }
-until sql -c "SELECT 1" >/dev/null 2>&1; do sleep 1; done
+for i in $(seq 60); do sql -c "SELECT 1" >/dev/null 2>&1 && break; sleep 1; done
+sql -c "SELECT 1" >/dev/null
 [ "$(sql -c "SELECT 1 FROM pg_roles WHERE rolname = 'ralremex'")" = 1 ] ||
     sql -c "CREATE ROLE ralremex LOGIN PASSWORD 'ralremex'"
 if [ "$(sql -c "SELECT 1 FROM pg_database WHERE datname = 'garlenia'")" != 1 ]; then
